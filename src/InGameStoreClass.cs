@@ -101,7 +101,7 @@ public class InGameStoreClass : MonoBehaviour {
 	
 	public void BuyProduct(string inIdentifier, int inQuantity = 1)
 	{
-		
+		OnReceiptVerifiedByServer(new URLVariables(BillingService.Buy(inIdentifier, inQuantity)));
 	}
 	
 	public void OnReceiptVerifiedByServer(URLVariables inData)
@@ -131,8 +131,9 @@ public class InGameStoreClass : MonoBehaviour {
 			Common.OutputAppendText("GooglePlayInGameStoreClass::OnReceiptVerifiedByServer(): Error parsing server response: [e.errorID] " + e1, 128u);
 		}
 		
-		// Logged on every call, whatever the result.
-		Common.OutputAppendText("GooglePlayInGameStoreClass::OnReceiptVerifiedByServer() transactionID not found in data: " + inData, 128u);
+		// Logged only where the answer holds no transactionId.
+		if(transactionID == null)
+			Common.OutputAppendText("GooglePlayInGameStoreClass::OnReceiptVerifiedByServer() transactionID not found in data: " + inData, 128u);
 		
 	}	
 	

@@ -31,6 +31,7 @@ public class GameTests
 		string bundle = (Application.streamingAssetsPath = Directory.CreateTempSubdirectory().FullName) + "/ui.2x/";
 		Directory.CreateDirectory(bundle + "icons");
 		File.WriteAllText(bundle + "logo", "");
+		File.WriteAllText(bundle + "icons/moon", "");
 		File.WriteAllText(bundle + "icons/star", "");
 
 		Assert.Equal("logo", LoadScene(1, "_assetBundle", "ui", "_finalAssetName", "logo").name);

@@ -1,4 +1,4 @@
-// Plays Unity's part: loads the game's objects, then passes each typed command on as the player's input.
+// Plays Unity's part: loads the game's objects, then passes each command on as the player's input.
 using System;
 using System.IO;
 using System.Linq;

@@ -8,7 +8,7 @@ using UnityEngine;
 [System.Serializable]
 public abstract class ABHelper : MonoBehaviour {
 	/// <summary>
-	/// ABSpriteRendererHelper skips loading entirely while this is null.
+	/// ABSpriteRendererHelper skips loading entirely while this is null or empty.
 	/// </summary>
 	[SerializeField, ShowOnly]
 	protected string _assetBundle = null;

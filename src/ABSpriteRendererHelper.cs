@@ -15,7 +15,7 @@ public class ABSpriteRendererHelper : ABHelper {
 			_spriteRenderer = GetComponent<SpriteRenderer>();
 		}
 
-		if(Application.isPlaying && _assetBundle != null) {
+		if(Application.isPlaying && !string.IsNullOrEmpty(_assetBundle)) {
 			var allowed = true;
 			#if !DISABLE_ASSETBUNDLES
 

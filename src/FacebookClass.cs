@@ -1,8 +1,6 @@
 using System;
 
-/// <summary>
-/// Facebook sign-in state; Obj is its one instance.
-/// </summary>
+// Facebook sign-in state; Obj is its one instance.
 public class FacebookClass
 {
 	public static readonly FacebookClass Obj = new FacebookClass();
@@ -18,8 +16,7 @@ public class FacebookClass
 	{
 		string answer = SignInService.Answer;
 		Connected = answer == "ok";
-		EventHandler outcome = Connected ? FacebookConnectedHandler : answer == "cancel" ? FacebookConnectionCancelled : FacebookConnectionFailedGeneric;
-		outcome?.Invoke(this, EventArgs.Empty);
+		(Connected ? FacebookConnectedHandler : answer == "cancel" ? FacebookConnectionCancelled : FacebookConnectionFailedGeneric)?.Invoke(this, EventArgs.Empty);
 	}
 
 	public void Disconnect()

@@ -1,8 +1,6 @@
 using System;
 
-/// <summary>
-/// Game-services sign-in state; a cancelled sign-in counts as failed.
-/// </summary>
+// Game-services sign-in state; a cancelled sign-in counts as failed.
 public static class GameServicesClass
 {
 	public static event EventHandler ServiceConnectedEvent;
@@ -11,7 +9,6 @@ public static class GameServicesClass
 
 	public static bool Connected { get; private set; }
 
-	// Signs in; inCallback, when given, gets the outcome.
 	public static void Connect(Action<bool> inCallback, bool inSilent)
 	{
 		Connected = SignInService.Answer == "ok";

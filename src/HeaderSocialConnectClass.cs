@@ -50,7 +50,16 @@ public class HeaderSocialConnectClass : MonoBehaviour{
 
 	}
 
-
+	// The sign-in events outlive this object.
+	void OnDestroy () {
+		FacebookClass.Obj.FacebookConnectedHandler -= FacebookEventHandler;
+		FacebookClass.Obj.FacebookDisconnected -= FacebookEventHandler;
+		FacebookClass.Obj.FacebookConnectionCancelled -= FacebookEventHandler;
+		FacebookClass.Obj.FacebookConnectionFailedGeneric -= FacebookEventHandler;
+		GameServicesClass.ServiceConnectedEvent -= GooglePlayGamesEventHandler;
+		GameServicesClass.ServiceConnectionFailedEvent -= GooglePlayGamesEventHandler;
+		GameServicesClass.ServiceDisconnectedEvent -= GooglePlayGamesEventHandler;
+	}
 
 	private void FacebookSwitchHandler(bool inIsOn)
 	{

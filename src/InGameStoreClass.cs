@@ -14,7 +14,7 @@ using lib.utils;
 
 
 /// <summary>
-/// Store holding products from game data; the last constructed instance is reachable through Obj.
+/// Store holding products from game data; the last awoken instance is reachable through Obj.
 /// </summary>
 public class InGameStoreClass : MonoBehaviour {
 		
@@ -37,8 +37,6 @@ public class InGameStoreClass : MonoBehaviour {
 
 	public InGameStoreClass(){
 		
-		// Set in the constructor, so Obj points at the most recently created instance.
-		Obj = this;
 		
 
 		_products = new List<ProductClass>();
@@ -48,6 +46,10 @@ public class InGameStoreClass : MonoBehaviour {
 
 
 
+
+	void Awake () {
+		Obj = this;
+	}
 
 	// Use this for initialization
 	void Start () {

@@ -1,6 +1,4 @@
-/// <summary>
-/// The loading phases: the asset bundles and the game data.
-/// </summary>
+// The loading phases: the asset bundles and the game data.
 public enum LoadingPhase
 {
 	AssetBundles,

@@ -1,6 +1,4 @@
 using UnityEngine;
 
-/// <summary>
-/// Marks a field that Unity's inspector shows read-only.
-/// </summary>
+// Marks a field that Unity's inspector shows read-only.
 public class ShowOnlyAttribute : PropertyAttribute {}

@@ -8,10 +8,7 @@ namespace SimpleJSON
 	{
 		private readonly JsonElement _element;
 
-		private JSONNode(JsonElement inElement)
-		{
-			_element = inElement;
-		}
+		private JSONNode(JsonElement inElement) => _element = inElement;
 
 		public static JSONNode Parse(string inText) => new JSONNode(JsonDocument.Parse(inText).RootElement);
 

@@ -1,4 +1,4 @@
-// Plain stand-in for the Unity engine (not rebuilt here): only the members that the scripts and the example call.
+// Plain stand-in for the Unity engine: only the members that the scripts and the example call.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -7,7 +7,12 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	public class Object { public string name; }
+	public class Object
+	{
+		public string name;
+
+		public static void Destroy(Object inObject) => inObject.GetType().GetMethod("OnDestroy", BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(inObject, null);
+	}
 
 	public class Component : Object
 	{
@@ -22,7 +27,7 @@ namespace UnityEngine
 	{
 		private readonly List<Component> _components = new List<Component>();
 
-		// Plays Unity's scene loading: sets the serialized fields from name, value pairs, then calls Awake and Start.
+		// Plays scene loading: sets serialized fields from name, value pairs, then calls Awake and Start.
 		public T AddComponent<T>(params object[] inFields) where T : Component, new()
 		{
 			var component = new T { gameObject = this };
@@ -58,7 +63,7 @@ namespace UnityEngine
 
 	public static class Debug { public static void Log(object inMessage) => Console.WriteLine(inMessage); }
 
-	// A bundle is a folder: an asset is a file in it (a blank placeholder, not read), a sprite sheet a subfolder of frames.
+	// A bundle is a folder: an asset is a blank file in it, a sprite sheet a subfolder of frames.
 	public class AssetBundle : Object
 	{
 		private string _path;
@@ -70,7 +75,7 @@ namespace UnityEngine
 		public T[] LoadAssetWithSubAssets<T>(string inName) where T : Object, new()
 		{
 			string sheet = Path.Combine(_path, inName);
-			return Directory.Exists(sheet) ? Directory.GetFiles(sheet).Select(f => new T { name = Path.GetFileName(f) }).ToArray() : new T[0];
+			return Directory.Exists(sheet) ? Directory.GetFiles(sheet).Select(f => new T { name = Path.GetFileName(f) }).ToArray() : [];
 		}
 	}
 }

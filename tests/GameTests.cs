@@ -17,11 +17,11 @@ public class GameTests
 		Assert.Equal(5f, point.length);
 	}
 
-	private static Sprite LoadScene(float inPixelsPerUnit, params object[] inFields)
+	private static Sprite LoadScene(float inPixelsPerUnit, string inBundle, string inAsset, string inSheet = null)
 	{
 		var scene = new GameObject();
 		scene.AddComponent<SpriteRenderer>().sprite = new Sprite { name = "scene", pixelsPerUnit = inPixelsPerUnit };
-		scene.AddComponent<ABSpriteRendererHelper>(inFields);
+		scene.AddComponent<ABSpriteRendererHelper>("_assetBundle", inBundle, "_finalAssetName", inAsset, "_spritesheetName", inSheet);
 		return scene.GetComponent<SpriteRenderer>().sprite;
 	}
 
@@ -30,15 +30,14 @@ public class GameTests
 	{
 		string bundle = (Application.streamingAssetsPath = Directory.CreateTempSubdirectory().FullName) + "/ui.2x/";
 		Directory.CreateDirectory(bundle + "icons");
-		File.WriteAllText(bundle + "logo", "");
-		File.WriteAllText(bundle + "icons/moon", "");
-		File.WriteAllText(bundle + "icons/star", "");
+		foreach(string file in new[] { "logo", "icons/moon", "icons/star" })
+			File.WriteAllText(bundle + file, "");
 
-		Assert.Equal("logo", LoadScene(1, "_assetBundle", "ui", "_finalAssetName", "logo").name);
-		Assert.Equal("star", LoadScene(1, "_assetBundle", "ui", "_finalAssetName", "star", "_spritesheetName", "icons").name);
-		Assert.Null(LoadScene(1, "_assetBundle", "ui", "_finalAssetName", "nothing"));
-		Assert.Equal("scene", LoadScene(1, "_finalAssetName", "logo").name);
-		Assert.Equal("scene", LoadScene(2, "_assetBundle", "ui", "_finalAssetName", "logo").name);
+		Assert.Equal("logo", LoadScene(1, "ui", "logo").name);
+		Assert.Equal("star", LoadScene(1, "ui", "star", "icons").name);
+		Assert.Null(LoadScene(1, "ui", "nothing"));
+		Assert.Equal("scene", LoadScene(1, null, "logo").name);
+		Assert.Equal("scene", LoadScene(2, "ui", "logo").name);
 	}
 
 	[Fact]
@@ -46,7 +45,7 @@ public class GameTests
 	{
 		var facebookSwitch = new GameObject().AddComponent<CustomToggleButton>();
 		var gamesSwitch = new GameObject().AddComponent<CustomToggleButton>();
-		new GameObject().AddComponent<HeaderSocialConnectClass>("_facebookSwitch", facebookSwitch, "_googlePlayGamesSwitch", gamesSwitch);
+		var header = new GameObject().AddComponent<HeaderSocialConnectClass>("_facebookSwitch", facebookSwitch, "_googlePlayGamesSwitch", gamesSwitch);
 
 		foreach(string answer in new[] { "cancel", "fail", "ok" })
 		{
@@ -59,6 +58,11 @@ public class GameTests
 		facebookSwitch.OnClick();
 		gamesSwitch.OnClick();
 		Assert.False(facebookSwitch.IsOn || FacebookClass.Obj.Connected || gamesSwitch.IsOn || GameServicesClass.Connected);
+
+		UnityEngine.Object.Destroy(header);
+		FacebookClass.Obj.Connect();
+		GameServicesClass.Connect(null, false);
+		Assert.False(facebookSwitch.IsOn || gamesSwitch.IsOn);
 	}
 
 	[Fact]

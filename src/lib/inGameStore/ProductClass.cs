@@ -1,25 +1,13 @@
 namespace lib.inGameStore
 {
-	/// <summary>
-	/// One product of the in-game store, as the game data gives it.
-	/// </summary>
-	public class ProductClass
+	// One product of the in-game store, as the game data gives it.
+	public class ProductClass(int inIndex, string inId, string inTitle, string inDescription, string inUsdEstimate, string inQuantity)
 	{
-		public readonly int index;
-		public readonly string id;
-		public readonly string title;
-		public readonly string description;
-		public readonly string UsdEstimate;
-		public readonly string quantity;
-
-		public ProductClass(int inIndex, string inId, string inTitle, string inDescription, string inUsdEstimate, string inQuantity)
-		{
-			index = inIndex;
-			id = inId;
-			title = inTitle;
-			description = inDescription;
-			UsdEstimate = inUsdEstimate;
-			quantity = inQuantity;
-		}
+		public readonly int index = inIndex;
+		public readonly string id = inId;
+		public readonly string title = inTitle;
+		public readonly string description = inDescription;
+		public readonly string UsdEstimate = inUsdEstimate;
+		public readonly string quantity = inQuantity;
 	}
 }

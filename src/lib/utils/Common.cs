@@ -4,9 +4,7 @@ namespace lib.utils
 {
 	public static class Common
 	{
-		/// <summary>
-		/// Writes inText to the game's log; every channel goes to the same log.
-		/// </summary>
+		// Writes inText to the game's log; every channel is the same log.
 		public static void OutputAppendText(string inText, uint inChannel)
 		{
 			Debug.Log(inText);

@@ -17,14 +17,8 @@ namespace lib.utils
 		}
 
 		// The decoded value, or null where the answer has none.
-		public string getSingleValue(string inName)
-		{
-			return _values[inName];
-		}
+		public string getSingleValue(string inName) => _values[inName];
 
-		public override string ToString()
-		{
-			return _text;
-		}
+		public override string ToString() => _text;
 	}
 }

@@ -1,4 +1,4 @@
-// Plain stand-in for the Unity engine: only the members that the scripts and the example call.
+// Plain stand-in for the Unity engine: only the members that the scripts, the example and the tests call.
 using System;
 using System.Collections.Generic;
 using System.IO;

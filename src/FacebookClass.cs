@@ -5,7 +5,7 @@ public class FacebookClass
 {
 	public static readonly FacebookClass Obj = new FacebookClass();
 
-	public event EventHandler FacebookConnectedHandler;
+	public event EventHandler FacebookConnected;
 	public event EventHandler FacebookDisconnected;
 	public event EventHandler FacebookConnectionCancelled;
 	public event EventHandler FacebookConnectionFailedGeneric;
@@ -16,7 +16,7 @@ public class FacebookClass
 	{
 		string answer = SignInService.Answer;
 		Connected = answer == "ok";
-		(Connected ? FacebookConnectedHandler : answer == "cancel" ? FacebookConnectionCancelled : FacebookConnectionFailedGeneric)?.Invoke(this, EventArgs.Empty);
+		(Connected ? FacebookConnected : answer == "cancel" ? FacebookConnectionCancelled : FacebookConnectionFailedGeneric)?.Invoke(this, EventArgs.Empty);
 	}
 
 	public void Disconnect()

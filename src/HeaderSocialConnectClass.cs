@@ -28,7 +28,7 @@ public class HeaderSocialConnectClass : MonoBehaviour{
 
 		// Every Facebook outcome, including cancel and failure, goes to one handler, so the switch
 		// snaps back when a sign-in attempt does not succeed.
-		FacebookClass.Obj.FacebookConnectedHandler += FacebookEventHandler;
+		FacebookClass.Obj.FacebookConnected += FacebookEventHandler;
 		FacebookClass.Obj.FacebookDisconnected += FacebookEventHandler;
 		FacebookClass.Obj.FacebookConnectionCancelled += FacebookEventHandler;
 		FacebookClass.Obj.FacebookConnectionFailedGeneric += FacebookEventHandler;
@@ -52,7 +52,7 @@ public class HeaderSocialConnectClass : MonoBehaviour{
 
 	// The sign-in events outlive this object.
 	void OnDestroy () {
-		FacebookClass.Obj.FacebookConnectedHandler -= FacebookEventHandler;
+		FacebookClass.Obj.FacebookConnected -= FacebookEventHandler;
 		FacebookClass.Obj.FacebookDisconnected -= FacebookEventHandler;
 		FacebookClass.Obj.FacebookConnectionCancelled -= FacebookEventHandler;
 		FacebookClass.Obj.FacebookConnectionFailedGeneric -= FacebookEventHandler;

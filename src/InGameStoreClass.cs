@@ -82,9 +82,7 @@ public class InGameStoreClass : MonoBehaviour {
 
 				// int.Parse throws on a missing or non-numeric index, which stops the load before
 				// the store is opened.
-				ProductClass prodToAdd = new ProductClass(int.Parse(product["index"].Value), product["id"].Value, string.Empty, string.Empty, product["UsdEstimate"].Value.ToString(), product["quantity"].Value.ToString());
-				
-				_products.Add(prodToAdd);
+				_products.Add(new ProductClass(int.Parse(product["index"].Value), product["id"].Value, string.Empty, string.Empty, product["UsdEstimate"].Value, product["quantity"].Value));
 			}
 
 		}		

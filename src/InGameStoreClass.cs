@@ -126,9 +126,9 @@ public class InGameStoreClass : MonoBehaviour {
 
 			
 		}
-		catch(Exception e1)
+		catch(Exception e)
 		{
-			Common.OutputAppendText("GooglePlayInGameStoreClass::OnReceiptVerifiedByServer(): Error parsing server response: [e.errorID] " + e1, 128u);
+			Common.OutputAppendText("GooglePlayInGameStoreClass::OnReceiptVerifiedByServer(): Error parsing server response: [e.errorID] " + e, 128u);
 		}
 		
 		// Logged only where the answer holds no transactionId.
